@@ -94,7 +94,7 @@ namespace Lantador
                     string lineb = "";
                     string linec = "";
                     string  lined1 = "";
-                    txMess = txMess + " \n " + linef.ToString();
+                    txMess = txMess + " \n " + linef;
                     while (linef != null)
                     {
                         linea = Decodep(linef);
@@ -255,7 +255,7 @@ namespace Lantador
 
         private void mcDate_DateChanged(object sender, DateRangeEventArgs e)
         {
-            string Donum = dtpDate.Text;
+            string Donum = mcDate.SelectionStart.ToLongDateString();
             txbCode.Text = "" + Donum.GetHashCode();
         }
     }

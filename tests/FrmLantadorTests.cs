@@ -72,6 +72,12 @@ namespace Lantador.Tests
                 Assert.Contains(outputs[i], Ctl<TextBox>("txbMess").Text);
             }
             Assert.DoesNotContain("Exception", Ctl<TextBox>("txbMess").Text);
+
+            // An empty input file gives an empty output file, not an error.
+            File.WriteAllText(inputs[0], "");
+            EnterCode("bsc2018b");
+            Assert.DoesNotContain("Exception", Ctl<TextBox>("txbMess").Text);
+            Assert.Empty(File.ReadAllLines(outputs[0]));
         }
 
         [Fact]
@@ -116,8 +122,9 @@ namespace Lantador.Tests
         [Fact]
         public void CalendarShowsANumberInTheCodeBox()
         {
-            Ctl<MonthCalendar>("mcDate").SetDate(DateTime.Today.AddDays(-40));
-            Assert.Equal("" + Ctl<DateTimePicker>("dtpDate").Text.GetHashCode(), Ctl<TextBox>("txbCode").Text);
+            DateTime day = DateTime.Today.AddDays(-40);
+            Ctl<MonthCalendar>("mcDate").SetDate(day);
+            Assert.Equal("" + day.ToLongDateString().GetHashCode(), Ctl<TextBox>("txbCode").Text);
         }
 
         [Fact]
