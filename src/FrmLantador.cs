@@ -76,18 +76,18 @@ namespace Lantador
                 Close();
             }
         }
-        private void ProcessfDec(string vEf1,string vDf2)
+        private void ProcessfDec(string inputFile, string outputFile)
         {
             string Ftime = DateTime.Now.ToString();
             txMess = txMess ?? "";
-            txMess = txMess + "///////////\n" + Ftime +"\n Processing...\n " + vDf2;
-            txMess = txMess + "///////////\n" + Ftime + "\n Processing...\n " + vEf1;
+            txMess = txMess + "///////////\n" + Ftime +"\n Processing...\n " + outputFile;
+            txMess = txMess + "///////////\n" + Ftime + "\n Processing...\n " + inputFile;
             try
                 {
-                    StreamReader ClinF1 = new StreamReader(vEf1);
-                    FileStream ClinF2 = new FileStream(vDf2, FileMode.Create, FileAccess.ReadWrite);               
-                    StreamWriter ClinF3 = new StreamWriter(ClinF2);
-                    string linef = ClinF1.ReadLine();
+                    StreamReader reader = new StreamReader(inputFile);
+                    FileStream output = new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite);               
+                    StreamWriter writer = new StreamWriter(output);
+                    string linef = reader.ReadLine();
                     string  lined =  "" ;
                     string linee = "";
                     string linea = "";
@@ -104,12 +104,12 @@ namespace Lantador
                         linee = Decodep(lined1);
                         lined = Decodep(linee);
 
-                        ClinF3.WriteLine(lined);
-                        linef = ClinF1.ReadLine();
+                        writer.WriteLine(lined);
+                        linef = reader.ReadLine();
                     }
-                    txMess = txMess + "\n # "+ ClinF1.GetHashCode() + " #\n";
-                    ClinF1.Close();
-                    ClinF3.Close();
+                    txMess = txMess + "\n # "+ reader.GetHashCode() + " #\n";
+                    reader.Close();
+                    writer.Close();
                 }
 
                 catch (Exception ex)
@@ -180,18 +180,18 @@ namespace Lantador
 
             return ConC[x1];
         }
-        private void Processfbb(string vf1, string vf2)
+        private void Processfbb(string inputFile, string outputFile)
         {
             string Ftime = DateTime.Now.ToString();
             txbCode.Text = "";
             txbDt.Text = "///////////\n" + Ftime + "\n Processing...\n lantador.html \n lantador.js \n OrgBranchM.aspx.cs \n////////////////\n";
             try
             {
-                StreamReader ClinF1 = new StreamReader(vf1);
-                FileStream ClinF2 = new FileStream(vf2, FileMode.Create, FileAccess.ReadWrite);
-                StreamWriter ClinF3 = new StreamWriter(ClinF2);
+                StreamReader reader = new StreamReader(inputFile);
+                FileStream output = new FileStream(outputFile, FileMode.Create, FileAccess.ReadWrite);
+                StreamWriter writer = new StreamWriter(output);
 
-                string linef = ClinF1.ReadLine();
+                string linef = reader.ReadLine();
                 string line1 = "";
 
 
@@ -201,14 +201,14 @@ namespace Lantador
                 {
                     line1 = StrlRev(linef);
 
-                    ClinF3.WriteLine(line1);
+                    writer.WriteLine(line1);
                     txbMess.Text = linef + " \n " + line1;
-                    linef = ClinF1.ReadLine();
+                    linef = reader.ReadLine();
                 }
-                txMess = txMess + "\n # " + ClinF1.GetHashCode() + " #\n";
+                txMess = txMess + "\n # " + reader.GetHashCode() + " #\n";
                 txbMess.Text = txMess;
-                ClinF1.Close();
-                ClinF3.Close();
+                reader.Close();
+                writer.Close();
             }
             catch (Exception ex)
             {
