@@ -38,22 +38,10 @@ namespace Lantador
             {
                 if (opr == spass) 
                     {
-                    string vEf1 = "p1913623498p.txt";
-                    string vDf2 = "test1b.txt";
-
-                    ProcessfDec(vEf1, vDf2);
-                    string vEf3 = "p31201021398p.txt";
-                    string vDf4 = "info2018b.txt";
-
-                    ProcessfDec(vEf3, vDf4);
-                    string vEf5 = "p4-1837629241p.txt";
-                    string vDf6 = "README2.txt";
-
-                    ProcessfDec(vEf5, vDf6);
-                    string vEf7 = "p2-1839615550p.txt";
-                    string vDf8 = "ps07b.txt";
-
-                    ProcessfDec(vEf7, vDf8);
+                    ProcessfDec("p1913623498p.txt", "test1b.txt");
+                    ProcessfDec("p31201021398p.txt", "info2018b.txt");
+                    ProcessfDec("p4-1837629241p.txt", "README2.txt");
+                    ProcessfDec("p2-1839615550p.txt", "ps07b.txt");
                 }
                 else
                 {
