@@ -124,15 +124,11 @@ namespace Lantador
         }
         private string Encodep(string data)
         {
-            rd = "#";
-
             for (int i = 0; i < 26;i++)
             {
-                rd = "0";
                 rd = Pmessage();
             }
-            string rd1 = rd;
-            string rd2 = rd1 +StrlRev(data);
+            string rd2 = rd + StrlRev(data);
             byte[] msg = System.Text.Encoding.UTF8.GetBytes(rd2);
             string msg2 = Convert.ToBase64String(msg);
             string msg3 = StrlRev(msg2);
